@@ -3,9 +3,6 @@ using Microsoft.Practices.Unity;
 using Microsoft.Practices.ServiceLocation;
 using Moq;
 using JaldeMex.Automation.SoMachineBasic.Common.CommonCore.UserNotification;
-using JaldeMex.Automation.SoMachineBasic.Common.CommonCore.DocumentAccess;
-using JaldeMex.Automation.SoMachineBasic.Entities.DocumentAccess;
-using JaldeMex.Automation.SoMachineBasic.Entities.SmbMetadata;
 using JaldeMex.Automation.SoMachineBasic.Business.CommonCore.ErrorManagement;
 using System.Linq;
 using JaldeMex.Automation.SoMachineBasic.Common.CommonCore.NotificationService;
@@ -22,6 +19,11 @@ namespace JaldeMex.Automation.SoMachineBasic.Tests.CommonTestHelper
     /// </summary>
     public static class CommonHelper
     {
+        /// <summary>
+        /// Container that the service locator resolves from; fixtures register their mocks in it
+        /// </summary>
+        public static readonly IUnityContainer Container = new UnityContainer();
+
         /// <summary>
         /// Performs setup required for testing e.g. container initialisation and infrastructure plugin initialisation
         /// </summary>
