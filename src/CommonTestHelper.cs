@@ -121,10 +121,13 @@ namespace JaldeMex.Automation.SoMachineBasic.Tests.CommonTestHelper
                     Console.WriteLine(string.Format("Question: {0} \n [Y] Yes\n[N] No", question));
                     // Console.Read returns one character code at a time, so any key other than Y
                     // or N, including the line-break characters left over after Enter, goes round
-                    // the loop and prints the question again; an end of input of -1 would loop
-                    // forever.
+                    // the loop and prints the question again; an end of input of -1 gives Cancel.
                     switch (Console.Read())
                     {
+                        case -1:
+                            {
+                                return QuestionResponses.Cancel;
+                            }
                         case 'N':
                         case 'n':
                             {

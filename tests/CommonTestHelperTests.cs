@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Microsoft.Practices.ServiceLocation;
 using NUnit.Framework;
 using JaldeMex.Automation.SoMachineBasic.Business.CommonCore.ErrorManagement;
@@ -50,6 +51,10 @@ namespace JaldeMex.Automation.SoMachineBasic.Tests.CommonTestHelper
             Assert.That(notification.Ask("q", QuestionResponses.Yes), Is.EqualTo(QuestionResponses.Cancel));
             Console.SetIn(new StringReader("y"));
             Assert.That(notification.Ask("q", QuestionResponses.Yes), Is.EqualTo(QuestionResponses.Yes));
+            Console.SetIn(new StringReader(string.Empty));
+            var endOfInput = Task.Run(() => notification.Ask("q", QuestionResponses.Yes | QuestionResponses.No));
+            Assert.That(endOfInput.Wait(5000), Is.True);
+            Assert.That(endOfInput.Result, Is.EqualTo(QuestionResponses.Cancel));
         }
     }
 }
